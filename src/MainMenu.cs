@@ -30,6 +30,7 @@ public class MainMenu : MonoBehaviour {
 
 	void Start ()
 	{
+		Social.localUser.Authenticate(ProcessAuthentication);
 	}
 
 	void Update()
