@@ -30,7 +30,52 @@ public static class Levels
 
 	static void GamePlay (int stage)
 	{
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0f, 1f, -10f);
 		new GameObject("GamePlay").AddComponent<global::GamePlay>();
+		GameObject keepers = new GameObject("Keepers");
+		keepers.AddComponent<AudioSource>().clip = new AudioClip("keeper");
+		keepers.AddComponent(typeof(global::GamePlay).Assembly.GetType("KeeperControl0" + stage));
+		new GameObject("KeeperCaracter0" + stage).AddComponent<Animation>();
+		new GameObject("Score_2").AddComponent<TextMesh>().text = "0";
+
+		// The ball waits as a trigger held still until it is thrown.
+		GameObject ball = GameObject.Prefab("ball");
+		ball.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+		ball.AddComponent<Collider>().isTrigger = true;
+		ball.AddComponent<Animation>();
+		ball.AddComponent<AudioSource>().clip = new AudioClip("ball");
+		ballControl control = ball.AddComponent<ballControl>();
+		control.forceObject = GameObject.Prefab("force");
+		control.explosionEffect = GameObject.Prefab("explosion");
+		control.ballIncrement = GameObject.Prefab("+1");
+
+		GameObject thrower = new GameObject("touchControl");
+		thrower.AddComponent<AudioSource>().clip = new AudioClip("throw");
+		touchControl touch = thrower.AddComponent<touchControl>();
+		touch.ball = new GameObject("holdBall").AddComponent<Rigidbody>();
+		touch.ball2 = ball;
+		touch.ballLeftText = new GameObject("BallLeft").AddComponent<TextMesh>();
+
+		// After touchControl, so that its Start sets the ball count first. Cans stand left of x 25,
+		// targets right of it.
+		GameObject cans = new GameObject("Cans");
+		for (int i = 0; i < 6; i++) {
+			GameObject can = new GameObject(i < 4 ? "can0" + i : "target0" + i);
+			can.AddComponent<Renderer>().material = new Material(i < 4 ? "can" : "target");
+			can.transform.parent = cans.transform;
+			can.transform.position = new Vector3(i < 4 ? 20f : 30f, i, 0f);
+		}
+		ExplosiveCanRenamer renamer = cans.AddComponent<ExplosiveCanRenamer>();
+		renamer.explosiveMaterial = new Material("explosive");
+		renamer.extraBallMaterial = new Material("extra");
+
+		GameObject buttons = new GameObject("Buttons");
+		buttons.AddComponent<pauseControl>();
+		foreach (string name in new[] { "ButtonPouse", "ButtonHome", "ButtonResume" }) {
+			GameObject button = new GameObject(name);
+			button.transform.parent = buttons.transform;
+			button.SetActive(name == "ButtonPouse");
+		}
 	}
 
 	static void GameEnd ()

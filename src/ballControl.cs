@@ -23,12 +23,20 @@ public class ballControl : MonoBehaviour
 	
 	/// <summary>
 	/// The score is read from Score_2 before the scene changes, since that object belongs to this
-	/// level.
+	/// level, and kept as the stage's best and the overall best when it beats them.
 	/// </summary>
 	void endGameShowBestScore(){
 				Destroy (gameObject);
 				Debug.Log("endGameShowBestScore : ball is destroyed");
 		PlayerPrefs.SetString("LastGameScore", GameObject.Find("Score_2").GetComponent<TextMesh>().text);
+		int score = int.Parse(PlayerPrefs.GetString("LastGameScore"));
+		string stageBest = "BestScoreOF" + PlayerPrefs.GetInt("GP_GameStageNo");
+		if (score > PlayerPrefs.GetInt(stageBest)) {
+			PlayerPrefs.SetInt(stageBest, score);
+		}
+		if (score > MyGameManager.BestScore) {
+			MyGameManager.SetBestScore(score);
+		}
 				Application.LoadLevel ("GameEnd");
 
 		if (MyGameManager.KK_SHOW_GAME_PLAY_a == 1) {
@@ -65,6 +73,7 @@ public class ballControl : MonoBehaviour
 	//	@	return:	   なし
 
 		string hit = collision.gameObject.name;
+		bool firstHit = !played;
 
 		// hit spec
 		if (played == false) {
@@ -112,6 +121,12 @@ public class ballControl : MonoBehaviour
 					}
 				}
 			}
+		}
+
+		// A ball's first hit scores 10.
+		if (firstHit && played) {
+			TextMesh score = GameObject.Find("Score_2").GetComponent<TextMesh>();
+			score.text = (int.Parse(score.text) + 10).ToString();
 		}
 	}
 }
