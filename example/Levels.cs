@@ -13,6 +13,7 @@ public static class Levels
 			Player.levels["GamePLay0" + stage] = () => GamePlay(stage);
 		}
 		Player.levels["GameEnd"] = GameEnd;
+		Player.levels["Examples"] = Examples;
 	}
 
 	static void MainMenu ()
@@ -82,5 +83,44 @@ public static class Levels
 	{
 		new GameObject("GameEnd").AddComponent<global::GameEnd>();
 		for (int i = 1; i <= 3; i++) new GameObject("Label_ScoreBoard" + i).AddComponent<UILabel>();
+	}
+
+	// NGUI's example scripts: an inventory, a viewport camera and a bullet.
+	static void Examples ()
+	{
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0f, 0f, -10f);
+		InvDatabase database = new GameObject("ItemDatabase").AddComponent<InvDatabase>();
+		database.items.Add(new InvBaseItem { id = 1, name = "Sword", slot = InvBaseItem.Slot.Weapon, maxItemLevel = 10, attachment = GameObject.Prefab("SwordModel") });
+		database.items.Add(new InvBaseItem { id = 2, name = "Shield", slot = InvBaseItem.Slot.Shield, maxItemLevel = 5, attachment = GameObject.Prefab("ShieldModel") });
+		database.items.Add(new InvBaseItem { id = 3, name = "Axe", slot = InvBaseItem.Slot.Weapon, minItemLevel = 5, maxItemLevel = 20, attachment = GameObject.Prefab("AxeModel") });
+
+		GameObject character = new GameObject("Character");
+		InvEquipment equipment = character.AddComponent<InvEquipment>();
+		foreach (InvBaseItem.Slot slot in new[] { InvBaseItem.Slot.Weapon, InvBaseItem.Slot.Shield }) {
+			GameObject point = new GameObject(slot + "Point");
+			point.transform.parent = character.transform;
+			point.transform.position = new Vector3((int)slot, 1f, 0f);
+			point.AddComponent<InvAttachmentPoint>().slot = slot;
+		}
+		character.AddComponent<EquipItems>().itemIDs = new[] { 1, 2, 99 };
+		new GameObject("RandomItemButton").AddComponent<EquipRandomItem>().equipment = equipment;
+
+		UIEquipmentSlot weaponSlot = new GameObject("WeaponSlot").AddComponent<UIEquipmentSlot>();
+		weaponSlot.equipment = equipment;
+		weaponSlot.slot = InvBaseItem.Slot.Weapon;
+		weaponSlot.label = weaponSlot.gameObject.AddComponent<UILabel>();
+		UIStorageSlot bagSlot = new GameObject("BagSlot").AddComponent<UIStorageSlot>();
+		bagSlot.storage = bagSlot.gameObject.AddComponent<UIItemStorage>();
+		bagSlot.storage.items.Add(new InvGameItem(3, database.items[2]));
+		bagSlot.label = bagSlot.gameObject.AddComponent<UILabel>();
+
+		GameObject viewport = new GameObject("ViewportCamera");
+		viewport.AddComponent<Camera>();
+		UIViewport anchored = viewport.AddComponent<UIViewport>();
+		anchored.topLeft = new GameObject("TopLeft").transform;
+		anchored.topLeft.position = new Vector3(-2f, 1f, 0f);
+		anchored.bottomRight = new GameObject("BottomRight").transform;
+		anchored.bottomRight.position = new Vector3(2f, -1f, 0f);
+		new GameObject("Bullet").AddComponent<bullet>();
 	}
 }
