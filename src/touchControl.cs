@@ -128,12 +128,16 @@ public class touchControl : MonoBehaviour
 
 		// instantiate is stoped
 		if (force.y > 0.8f && ballAnimation.isPlaying == false) {
-			sound01.PlayOneShot(sound01.clip);
-			newOnce.collider.isTrigger = false;
-			newOnce.rigidbody.constraints = RigidbodyConstraints.None;
-			newOnce.rigidbody.AddForce (new Vector3 (force2.x * speedX, force2.x * speedY, force2.z), ForceMode.Impulse);
-						Time.timeScale = 1.8f;
-			Physics.gravity = new Vector3 (0, -9.6f, 0);
+			// Only a waiting ball, still a trigger, is thrown; after the last throw newOnce is the
+			// thrown ball, and a bonus won since then is spawned below.
+			if (newOnce.collider.isTrigger) {
+				sound01.PlayOneShot(sound01.clip);
+				newOnce.collider.isTrigger = false;
+				newOnce.rigidbody.constraints = RigidbodyConstraints.None;
+				newOnce.rigidbody.AddForce (new Vector3 (force2.x * speedX, force2.x * speedY, force2.z), ForceMode.Impulse);
+							Time.timeScale = 1.8f;
+				Physics.gravity = new Vector3 (0, -9.6f, 0);
+			}
 
 			// stop instantiating when no balls are left
 			if (ballCount < 1) {

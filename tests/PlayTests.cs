@@ -34,6 +34,15 @@ public class PlayTests : GameTest
 		Run("touch 3", "wait 0.1");
 		Assert.Equal("Ball : 25", Text("BallLeft"));
 		Assert.Single(Balls());
+		// The last ball, once thrown, is not pushed again; a bonus won after it comes at the next drag.
+		touchControl.ballCount = 0;
+		Run(Throw, "wait 0.1", Throw, "space");
+		Assert.Equal(40f, Balls().Single().rigidbody.velocity.x, 3);
+		Assert.Equal(3, Count("sound touchControl: throw"));
+		touchControl.ballCount = 1;
+		Run(Throw);
+		Assert.Equal(2, Balls().Length);
+		Assert.Equal(40f, Balls()[0].rigidbody.velocity.x, 3);
 	}
 
 	[Theory]
