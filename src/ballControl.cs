@@ -110,7 +110,7 @@ public class ballControl : MonoBehaviour
 			if(Time.timeSinceLevelLoad - timeDiff2 > 2.0f){ // if you didnt hit bottle with 2 seconds
 				touchControl.ballCount++;
 				timeDiff2 = Time.timeSinceLevelLoad;
-				GameObject t = Instantiate(ballIncrement) as GameObject;;
+				GameObject t = Instantiate(ballIncrement) as GameObject;
 				Destroy(t, 1);
 				// play sound only once
 				if (played == false) {
